@@ -17,15 +17,15 @@ namespace Elratix.Hosting.Extensions
 
             // Takes the first entry that actually has errors; the fallback to the first entry
             // covers an invalid state where no entry lists errors, and may yield null.
-            var msg = modelState.FirstOrDefault(p => p.Value != null && p.Value.Errors.Count > 0).Value
+            var entry = modelState.FirstOrDefault(p => p.Value != null && p.Value.Errors.Count > 0).Value
                       ?? modelState.FirstOrDefault().Value;
             // 优先使用 ErrorMessage 信息
-            var err = msg.Errors.FirstOrDefault(p => !string.IsNullOrWhiteSpace(p.ErrorMessage))?.ErrorMessage;
+            var err = entry.Errors.FirstOrDefault(p => !string.IsNullOrWhiteSpace(p.ErrorMessage))?.ErrorMessage;
             if (string.IsNullOrWhiteSpace(err))
             {
                 // Reached when every error lacks text; the result stays null if none carries an
                 // exception either.
-                err = msg.Errors.FirstOrDefault(o => o.Exception != null)?.Exception.Message;
+                err = entry.Errors.FirstOrDefault(o => o.Exception != null)?.Exception.Message;
             }
 
             return err;
